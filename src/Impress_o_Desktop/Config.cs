@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Impressão_Desktop
+{
+    public partial class Configuracoes : Form
+    {
+        public Configuracoes()
+        {
+            InitializeComponent();
+        }
+    }
+}
