@@ -7,7 +7,7 @@ namespace Impressão_Desktop
     {
         public enum Marca
         {
-            Null,
+            VAZIO,
             Bematech_4200,
             Bamatech_2500,
             Epson_T20,

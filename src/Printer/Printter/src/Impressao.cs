@@ -317,7 +317,7 @@ namespace Impressão_Desktop
                             string temp = Helper.ParseTextoCodificado(data, impressora.NumOfCaracteres, impressora);
                             if (this.InvokeRequired)
                             {
-                                this.textBox2.BeginInvoke((MethodInvoker)delegate
+                                this.textBox2.Invoke((MethodInvoker)delegate
                                 {
                                     textBox2.Text = temp;
                                 });
@@ -336,7 +336,7 @@ namespace Impressão_Desktop
                     }
                     else
                     {
-                        textBox2.Text = "Falha ao buscar dados.";
+                        textBox2.BeginInvoke((MethodInvoker)delegate { textBox2.Text = "Falha ao buscar dados."; });
                     }
                 });
                 thread.Start();
