@@ -13,6 +13,16 @@ namespace Impressão_Desktop.Tests
         private const string Config = @"C:\Desktop_Printer\config.txt";
 
         /**
+         * No diálogo Configurar, pelo teclado: Bematech MP-4200 TH, porta USB, 32 caracteres e Ok; depois o OK da mensagem.
+         * */
+        private static void Escolher()
+        {
+            Programa.Xdotool("search --sync --onlyvisible --name ^Config_Impressora$ windowfocus --sync %1 sleep 0.5 key Tab Tab Tab Tab Tab U Tab Tab Tab Tab type 32");
+            Programa.Xdotool("key shift+Tab shift+Tab shift+Tab space");
+            Programa.Xdotool("sleep 1 search --sync --onlyvisible --name ^OK$ mousemove --window %1 10 10 click 1");
+        }
+
+        /**
          * Preenche o diálogo Configurar quando ele abrir e aperta Ok.
          * */
         private static void Responder(string marca, string porta, string caracteres)
@@ -43,6 +53,18 @@ namespace Impressão_Desktop.Tests
             Assert.Equal(Config_Impressora.Marca.Daruma_700, impressora.marca);
             Assert.Equal("USB", impressora.porta);
             Assert.Equal(40, impressora.NumOfCaracteres);
+
+            // Sem poder salvar (o arquivo é uma pasta), o programa segue com a impressora escolhida, também no menu.
+            string pasta = Programa.NovaPasta(null);
+            Directory.CreateDirectory(Path.Combine(pasta, Config));
+            Programa.Executar(pasta, "", () =>
+            {
+                Escolher();
+                Programa.Xdotool("search --sync --onlyvisible --name ^menuStrip2$ mousemove --window %1 30 10 click 1");
+                Escolher();
+                Programa.Xdotool("search --sync --onlyvisible --name ^Imprimir$ mousemove --window %1 30 10 click 1");
+            });
+            Assert.Equal("Falha ao buscar dados.\n[CORTE]\n", Programa.Impressora(pasta));
         }
 
         [Fact]

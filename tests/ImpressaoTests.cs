@@ -21,7 +21,7 @@ namespace Impressão_Desktop.Tests
         {
             Assert.Equal("Revista Cafe\n            R$ 10,00\n\r\n\r\n\x1bm", Imprimir("9,USB,20"));
             Assert.Equal("Navegador da Loja/1.0", Programa.Loja.UserAgent);
-            Assert.Equal("a=1; b=2", Programa.Loja.Cookies);
+            Assert.Equal("a=1; b=Mg==", Programa.Loja.Cookies);
         }
 
         [Fact]
@@ -52,14 +52,14 @@ namespace Impressão_Desktop.Tests
         }
 
         [Fact]
-        public void SerialEnviaOLogoNaPorta()
+        public void SerialEnviaOLogoEOReciboNaPorta()
         {
             string pasta = Programa.NovaPasta(null);
             var socat = Programa.PortaSerial(pasta);
             File.WriteAllText(Path.Combine(pasta, @"C:\Desktop_Printer\config.txt"), "7," + Path.Combine(pasta, "porta") + ",20\n");
             Programa.Executar(pasta);
             string logo = Programa.Bytes(POSLibrary.BitmapWrapper.GetLogoDataToSend(Path.Combine(pasta, "bitmap.png"), true, false));
-            Assert.Equal("\x1b@" + logo + "\x1bm", Programa.LerPortaSerial(socat, pasta));
+            Assert.Equal("\x1b@" + logo + Codificado(Programa.Impresso, "cp850") + "\x1bm", Programa.LerPortaSerial(socat, pasta));
         }
     }
 }

@@ -34,8 +34,16 @@ namespace Impressão_Desktop.Tests
 
         public static string Executar(string pasta)
         {
-            string link = "com.bravobex.appprinter://" + Loja.Endereco + "recibo.txt?ua=" + Base64("Navegador da Loja/1.0") + "&ck=" + Base64("a=1@b=2");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Saida, "Impressao_Desktop.exe") + "\" \"" + link + "\"");
+            string link = "com.bravobex.appprinter://" + Loja.Endereco + "recibo.txt?ua=" + Base64("Navegador da Loja/1.0") + "&ck=" + Base64("a=1@b=Mg==");
+            return Executar(pasta, "\"" + link + "\"", null);
+        }
+
+        /**
+         * Roda o programa com os argumentos dados; enquanto ele roda, responder opera suas janelas.
+         * */
+        public static string Executar(string pasta, string argumentos, Action responder)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Saida, "Impressao_Desktop.exe") + "\" " + argumentos);
             info.UseShellExecute = false;
             info.WorkingDirectory = pasta;
             info.EnvironmentVariables["LD_LIBRARY_PATH"] = Stubs;
@@ -43,6 +51,8 @@ namespace Impressão_Desktop.Tests
             info.EnvironmentVariables["IMPRESSORA_SAIDA"] = Path.Combine(pasta, "impressora.txt");
             using (Process processo = Process.Start(info))
             {
+                if (responder != null)
+                    responder();
                 bool terminou = processo.WaitForExit(30000);
                 if (!terminou)
                     processo.Kill();
@@ -83,6 +93,20 @@ namespace Impressão_Desktop.Tests
             }
             socat.Kill();
             return lido;
+        }
+
+        /**
+         * Opera as janelas do programa pelo xdotool, como o usuário no teclado e no mouse, esperando até 20 s.
+         * */
+        public static void Xdotool(string comandos)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("xdotool", comandos);
+            info.UseShellExecute = false;
+            using (Process xdotool = Process.Start(info))
+            {
+                if (!xdotool.WaitForExit(20000))
+                    xdotool.Kill();
+            }
         }
 
         public static string Bytes(byte[] bytes)

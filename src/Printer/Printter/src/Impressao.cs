@@ -75,7 +75,7 @@ namespace Impressão_Desktop
                         foreach (string Cookie in CookieSplited)
                         {
                             Cookie cook = null;
-                            string[] coco = Cookie.Split('=');
+                            string[] coco = Cookie.Split(new char[] { '=' }, 2);
                             if (coco.Length == 2)
                             {
                                 cook = new Cookie(coco[0], coco[1]);
@@ -114,6 +114,8 @@ namespace Impressão_Desktop
                 
             }
             string[] l = ReadConfig();
+            if (l == null)
+                return;
             impressora.marca = (Config_Impressora.Marca)Convert.ToInt32(l[0]);
             impressora.porta = l[1];
             if (l.Length != 3)
@@ -358,6 +360,8 @@ namespace Impressão_Desktop
                 SalvaConfig(imp.marca, imp.porta,imp.NumOfCaracteres.ToString());
             }
             string[] l = ReadConfig();
+            if (l == null)
+                return;
             impressora = new Config_Impressora.Impresora();
             impressora.marca = (Config_Impressora.Marca)Convert.ToInt32(l[0]);
             impressora.porta = l[1];
@@ -480,6 +484,8 @@ namespace Impressão_Desktop
                                     byte[] buffer = BitmapWrapper.GetLogoDataToSend("bitmap.png", true, false);
                                     byte[] keepAlive = new byte[] { 27, 64 };
                                     serialPort1.Write(keepAlive, 0, keepAlive.Length);
+                                    serialPort1.Write(buffer, 0, buffer.Length);
+                                    buffer = System.Text.Encoding.GetEncoding("cp850").GetBytes(text);
                                     serialPort1.Write(buffer, 0, buffer.Length);
                                     keepAlive = new byte[] { 27, 109 };
                                     serialPort1.Write(keepAlive, 0, keepAlive.Length);
