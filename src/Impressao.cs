@@ -48,7 +48,7 @@ namespace Impressão_Desktop
         private static CookieContainer CookieCont= new CookieContainer();
 
         public Config_Impressora.Impresora impressora;
-        public string patch = @"C:\Desktop_Printer\config.txt";
+        public string path = @"C:\Desktop_Printer\config.txt";
         public Impressao(string url)
         {
             InitializeComponent();
@@ -75,14 +75,14 @@ namespace Impressão_Desktop
                         foreach (string Cookie in CookieSplited)
                         {
                             Cookie cook = null;
-                            string[] coco = Cookie.Split(new char[] { '=' }, 2);
-                            if (coco.Length == 2)
+                            string[] nomeValor = Cookie.Split(new char[] { '=' }, 2);
+                            if (nomeValor.Length == 2)
                             {
-                                cook = new Cookie(coco[0], coco[1]);
+                                cook = new Cookie(nomeValor[0], nomeValor[1]);
                             }
                             else
                             {
-                                cook = new Cookie(coco[0], "");
+                                cook = new Cookie(nomeValor[0], "");
                             }
                             cook.Expires = DateTime.UtcNow.AddDays(1);
                             CookieCont.Add(uri, cook);
@@ -130,7 +130,7 @@ namespace Impressão_Desktop
         {
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(patch, false);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(path, false);
                 sw.WriteLine(((int)impressora)+","+porta+","+numOfCaracteres);
                 sw.Close();
             }catch(Exception e)
@@ -144,7 +144,7 @@ namespace Impressão_Desktop
             System.IO.StreamReader rw=null;
             try
             {
-                rw = new System.IO.StreamReader(patch);
+                rw = new System.IO.StreamReader(path);
                 string[] lines = rw.ReadLine().Split(',');
                 rw.Close();
                 return lines;
@@ -177,8 +177,8 @@ namespace Impressão_Desktop
                 text = text.Replace("<br/>", "\n");
                 if (text != null)
                 {
-                    string test = Helper.ParseTextoCodificado(text, impressora.NumOfCaracteres, impressora);
-                    test = RemoveAccents(test);
+                    string textoFormatado = Helper.ParseTextoCodificado(text, impressora.NumOfCaracteres, impressora);
+                    textoFormatado = RemoveAccents(textoFormatado);
                     switch (impressora.marca)
                     {
                         case Config_Impressora.Marca.Bematech_4200:
@@ -197,7 +197,7 @@ namespace Impressão_Desktop
                             {
                                 MessageBox.Show("Erro ao Ajustar a Largura do Papel para 76 MM");
                             }
-                            MP2032.FormataTX(test, 2, 0, 0, 0, 0);
+                            MP2032.FormataTX(textoFormatado, 2, 0, 0, 0, 0);
                             if (MP2032.AcionaGuilhotina(1) < 0)
                             {
                                 MessageBox.Show("Erro ao Imprimir!");
@@ -220,7 +220,7 @@ namespace Impressão_Desktop
                             {
                                 MessageBox.Show("Erro ao Ajustar a Largura do Papel para 76 MM");
                             }
-                            MP2032.FormataTX(test, 2, 0, 0, 0, 0);
+                            MP2032.FormataTX(textoFormatado, 2, 0, 0, 0, 0);
                             if (MP2032.AcionaGuilhotina(1) < 0)
                             {
                                 MessageBox.Show("Erro ao Imprimir!");
@@ -233,7 +233,7 @@ namespace Impressão_Desktop
                                 MessageBox.Show("Erro ao Detectar Impressora, Verifique a Conexão!");
                                 break;
                             }
-                            if (iImprimirTexto_DUAL_DarumaFramework(test, 0) == -1)
+                            if (iImprimirTexto_DUAL_DarumaFramework(textoFormatado, 0) == -1)
                             {
                                 MessageBox.Show("Erro ao Imprimir!");
                                 break;
@@ -250,7 +250,7 @@ namespace Impressão_Desktop
                                 MessageBox.Show("Erro ao Configurar Taxa Serial!");
                                 break;
                             }
-                            FormataTX(test, 2, 0, 0, 0, 0);
+                            FormataTX(textoFormatado, 2, 0, 0, 0, 0);
                             FormataTX("\r\n\r\n", 2, 0, 0, 0, 0);
                             if (AcionaGuilhotina(1) == -1)
                             {
@@ -268,11 +268,11 @@ namespace Impressão_Desktop
                             break;
                         case Config_Impressora.Marca.Generic_Esc_Pos_Usb_A:
                             string printterName = Impressão_Desktop.POSLibrary.POSPrintter.GetPrinterName(new PrinterSettings().PrinterName);
-                            POSLibrary.POSPrintter.Print(printterName, test,true,false);
+                            POSLibrary.POSPrintter.Print(printterName, textoFormatado,true,false);
                             break;
                         case Config_Impressora.Marca.Generic_Esc_Pos_Usb_B:
                             string printterName2 = Impressão_Desktop.POSLibrary.POSPrintter.GetPrinterName(new PrinterSettings().PrinterName);
-                            POSLibrary.POSPrintter.Print(printterName2, test, false,true);
+                            POSLibrary.POSPrintter.Print(printterName2, textoFormatado, false,true);
                             break;
                         case Config_Impressora.Marca.Generic_Esc_Pos_Serial:
                             SerialPort serialPort1 = new SerialPort();
@@ -281,12 +281,12 @@ namespace Impressão_Desktop
                             try
                             {
                                 serialPort1.Open();
-                                byte[] buffer = System.Text.Encoding.GetEncoding("cp850").GetBytes(test);
-                                byte[] keepAlive = new byte[] { 27, 64 };
-                                serialPort1.Write(keepAlive, 0, keepAlive.Length);
+                                byte[] buffer = System.Text.Encoding.GetEncoding("cp850").GetBytes(textoFormatado);
+                                byte[] comando = new byte[] { 27, 64 };
+                                serialPort1.Write(comando, 0, comando.Length);
                                 serialPort1.Write(buffer, 0, buffer.Length);
-                                keepAlive = new byte[] { 27, 109 };
-                                serialPort1.Write(keepAlive, 0, keepAlive.Length);
+                                comando = new byte[] { 27, 109 };
+                                serialPort1.Write(comando, 0, comando.Length);
                                 serialPort1.Close();
                             }
                             catch (Exception e)
@@ -297,7 +297,7 @@ namespace Impressão_Desktop
                         case Config_Impressora.Marca.Usb_Direct:
                             string printterName3 = Impressão_Desktop.POSLibrary.POSPrintter.GetPrinterName(new PrinterSettings().PrinterName);
 
-                            RawPrintter.SendStringToPrinter(printterName3, test);
+                            RawPrintter.SendStringToPrinter(printterName3, textoFormatado);
                             break;
                     }
                 }
@@ -482,13 +482,13 @@ namespace Impressão_Desktop
                                 {
                                     serialPort1.Open();
                                     byte[] buffer = BitmapWrapper.GetLogoDataToSend("bitmap.png", true, false);
-                                    byte[] keepAlive = new byte[] { 27, 64 };
-                                    serialPort1.Write(keepAlive, 0, keepAlive.Length);
+                                    byte[] comando = new byte[] { 27, 64 };
+                                    serialPort1.Write(comando, 0, comando.Length);
                                     serialPort1.Write(buffer, 0, buffer.Length);
                                     buffer = System.Text.Encoding.GetEncoding("cp850").GetBytes(text);
                                     serialPort1.Write(buffer, 0, buffer.Length);
-                                    keepAlive = new byte[] { 27, 109 };
-                                    serialPort1.Write(keepAlive, 0, keepAlive.Length);
+                                    comando = new byte[] { 27, 109 };
+                                    serialPort1.Write(comando, 0, comando.Length);
                                     serialPort1.Close();
                                 }
                                 catch (Exception ab)
